@@ -764,9 +764,14 @@ namespace CrestronModule_ALLAVIO
             try
             {
                 SplusExecutionContext context = SplusThreadStartCode(eventArgs);
+                ushort index = 0;
                 context.SourceCodeLine = 314;
-                // All three CALL_PLUGIN inputs share this handler and the slot is not read, so
-                // every push calls the plugin with the last stored name and arguments.
+                // All three CALL_PLUGIN inputs share this handler; the pushed slot picks the name
+                // set at the same slot of PLUGIN_NAME, with the last stored arguments.
+                index = Functions.GetLastModifiedArrayIndex(eventArgs);
+                context.SourceCodeLine = 315;
+                AUTOMATE.PluginName = PLUGIN_NAME[(int)index].ToString();
+                context.SourceCodeLine = 316;
                 AUTOMATE.CallPlugin();
             }
             catch (Exception ex) { ObjectCatchHandler(ex); }
@@ -1201,8 +1206,8 @@ namespace CrestronModule_ALLAVIO
                 // here.
                 index = Functions.GetLastModifiedArrayIndex(eventArgs);
                 context.SourceCodeLine = 468;
-                // PluginName holds only the most recently changed name, so CallPlugin acts on
-                // whichever of the three names was set last, not on the slot that was pushed.
+                // PluginName takes the changed name at once; CALL_PLUGIN sets it again from the
+                // pushed slot before each call.
                 AUTOMATE.PluginName = PLUGIN_NAME[(int)index].ToString();
                 context.SourceCodeLine = 469;
                 // Keeps a copy of the name in PLUGINS at the same 1-based slot, which the status
