@@ -56,8 +56,7 @@ namespace Example
         {
             switch (signals[name])
             {
-                case DigitalOutput digital: return digital.Value;
-                case AnalogOutput analog: return analog.Value;
+                case UShortOutput output: return output.Value;
                 case StringOutput serial: return serial.Value;
                 default: throw new ArgumentException(name + " is not an output");
             }
@@ -109,8 +108,7 @@ namespace Example
             Action<object> report = value => OutputChanged?.Invoke(name, value);
             switch (signal)
             {
-                case DigitalOutput digital: digital.Changed += report; break;
-                case AnalogOutput analog: analog.Changed += report; break;
+                case UShortOutput output: output.Changed += report; break;
                 case StringOutput serial: serial.Changed += report; break;
             }
         }

@@ -123,10 +123,10 @@ namespace Crestron.Logos.SplusObjects
         }
     }
 
-    public class DigitalOutput
+    /// <summary>A digital or analog output: keeps its value and raises Changed at each change.</summary>
+    public abstract class UShortOutput
     {
         private ushort value;
-        public DigitalOutput(uint number, SplusObject owner) { }
         public event Action<object> Changed;
 
         public ushort Value
@@ -141,22 +141,14 @@ namespace Crestron.Logos.SplusObjects
         }
     }
 
-    public class AnalogOutput
+    public class DigitalOutput : UShortOutput
     {
-        private ushort value;
-        public AnalogOutput(uint number, SplusObject owner) { }
-        public event Action<object> Changed;
+        public DigitalOutput(uint number, SplusObject owner) { }
+    }
 
-        public ushort Value
-        {
-            get { return value; }
-            set
-            {
-                if (this.value == value) return;
-                this.value = value;
-                Changed?.Invoke(value);
-            }
-        }
+    public class AnalogOutput : UShortOutput
+    {
+        public AnalogOutput(uint number, SplusObject owner) { }
     }
 
     public class StringOutput
