@@ -36,7 +36,7 @@ namespace Tests
         {
             StartAndLogIn();
             Run("GET_RECORDING_SPACE");
-            DriveInfo disk = DriveInfo.GetDrives().Where(d => Environment.CurrentDirectory.StartsWith(d.Name)).OrderByDescending(d => d.Name.Length).First();
+            DriveInfo disk = DriveInfo.GetDrives().Where(d => (Environment.CurrentDirectory + Path.DirectorySeparatorChar).StartsWith(d.Name.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar)).OrderByDescending(d => d.Name.Length).First();
             Assert.Equal((ushort)(disk.TotalSize >> 30), Output("SPACE_TOTAL_GB"));
             Assert.InRange((ushort)Output("SPACE_AVAIL_GB"), (disk.AvailableFreeSpace >> 30) - 1, (disk.AvailableFreeSpace >> 30) + 1);
         }
@@ -50,6 +50,9 @@ namespace Tests
             Assert.True(Saw("CALL_PLUGIN_COMPLETE[2]", (ushort)1));
             Assert.False(Saw("CALL_PLUGIN_COMPLETE[3]", (ushort)1));
             Assert.Equal((ushort)0, Output("ERROR_STATUS"));
+            // A cleared name matches no reply.
+            Run("PLUGIN_NAME[1]=", "CALL_PLUGIN[2]");
+            Assert.False(Saw("CALL_PLUGIN_COMPLETE[1]", (ushort)1));
         }
 
         [Fact]

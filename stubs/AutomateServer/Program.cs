@@ -212,7 +212,7 @@ namespace AutomateServer
                 case "CopyStatus": return With(Ok(null), "copy_underway", DateTime.UtcNow < copyUntil);
                 case "RecordingSpaceAvail":
                     string here = Environment.CurrentDirectory;
-                    DriveInfo disk = DriveInfo.GetDrives().Where(d => here.StartsWith(d.Name)).OrderByDescending(d => d.Name.Length).First();
+                    DriveInfo disk = DriveInfo.GetDrives().Where(d => (here + Path.DirectorySeparatorChar).StartsWith(d.Name.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar)).OrderByDescending(d => d.Name.Length).First();
                     return With(With(Ok(null), "available_gigabytes", disk.AvailableFreeSpace >> 30), "total_gigabytes", disk.TotalSize >> 30);
                 case "CallPlugin":
                     string plugin = body?["name"]?.ToString();

@@ -40,9 +40,10 @@ namespace Crestron.Logos.SplusLibrary
             Task.Delay(time * 10).ContinueWith(_ => output.Value = 0);
         }
 
-        /// <summary>1-based position of find in source, ignoring case; 0 when absent.</summary>
+        /// <summary>1-based position of find in source, ignoring case; 0 when absent or empty.</summary>
         public static int FindNoCase(CrestronString find, CrestronString source)
         {
+            if (find.ToString() == "") return 0;
             return source.ToString().IndexOf(find.ToString(), StringComparison.OrdinalIgnoreCase) + 1;
         }
 
