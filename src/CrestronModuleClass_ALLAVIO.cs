@@ -770,7 +770,7 @@ namespace CrestronModule_ALLAVIO
                 // set at the same slot of PLUGIN_NAME, with the last stored arguments.
                 index = Functions.GetLastModifiedArrayIndex(eventArgs);
                 context.SourceCodeLine = 315;
-                AUTOMATE.PluginName = PLUGIN_NAME[(int)index].ToString();
+                AUTOMATE.PluginName = PLUGIN_NAME[index].ToString();
                 context.SourceCodeLine = 316;
                 AUTOMATE.CallPlugin();
             }
@@ -1208,13 +1208,13 @@ namespace CrestronModule_ALLAVIO
                 context.SourceCodeLine = 468;
                 // PluginName takes the changed name at once; CALL_PLUGIN sets it again from the
                 // pushed slot before each call.
-                AUTOMATE.PluginName = PLUGIN_NAME[(int)index].ToString();
+                AUTOMATE.PluginName = PLUGIN_NAME[index].ToString();
                 context.SourceCodeLine = 469;
                 // Keeps a copy of the name in PLUGINS at the same 1-based slot, which the status
                 // and error callbacks search to find which completion output to pulse. PLUGINS has
                 // four entries so that indexes 1 to 3 fit; entry 0 stays "!*!" and is never
                 // searched.
-                PLUGINS[index].UpdateValue((CrestronString)PLUGIN_NAME[(int)index]);
+                PLUGINS[index].UpdateValue(PLUGIN_NAME[index]);
             }
             catch (Exception ex) { ObjectCatchHandler(ex); }
             finally { ObjectFinallyHandler(eventArgs); }
@@ -1401,10 +1401,10 @@ namespace CrestronModule_ALLAVIO
                     context.SourceCodeLine = 540;
                     // PLUGINS starts as "!*!" in every slot, so a slot that has never been named
                     // matches only a BODY that contains that marker.
-                    if (Functions.TestForTrue(Functions.BoolToInt(Functions.FindNoCase(PLUGINS[index], (CrestronString)BODY.ToString()) != 0)))
+                    if (Functions.TestForTrue(Functions.BoolToInt(Functions.FindNoCase(PLUGINS[index], BODY.ToString()) != 0)))
                     {
                         context.SourceCodeLine = 542;
-                        Functions.Pulse(50, CALL_PLUGIN_COMPLETE[(int)index]);
+                        Functions.Pulse(50, CALL_PLUGIN_COMPLETE[index]);
                         context.SourceCodeLine = 543;
                         // Returns as soon as one slot matches, so an error body never completes
                         // more than one plugin.
@@ -1601,7 +1601,7 @@ namespace CrestronModule_ALLAVIO
                 context.SourceCodeLine = 637;
                 // Indexes the 25-slot feedback array directly by LAYOUT, so only 1 to 25 map to a
                 // slot; 0 or anything above 25 falls outside the array.
-                CHANGE_LAYOUT_FB[(int)LAYOUT].Value = 1;
+                CHANGE_LAYOUT_FB[LAYOUT].Value = 1;
             }
             finally { ObjectFinallyHandler(); }
         }
@@ -1613,7 +1613,7 @@ namespace CrestronModule_ALLAVIO
                 SplusExecutionContext context = SplusSimplSharpDelegateThreadStartCode();
                 context.SourceCodeLine = 642;
                 // LAYOUT_NAMES has 25 slots, so INDEX must be 1 to 25.
-                LAYOUT_NAMES__DOLLAR__[(int)INDEX].UpdateValue(LAYOUTNAME.ToString());
+                LAYOUT_NAMES__DOLLAR__[INDEX].UpdateValue(LAYOUTNAME.ToString());
             }
             finally { ObjectFinallyHandler(); }
         }
@@ -1715,7 +1715,7 @@ namespace CrestronModule_ALLAVIO
                 SplusExecutionContext context = SplusSimplSharpDelegateThreadStartCode();
                 context.SourceCodeLine = 694;
                 // SCENARIO_NAMES has 10 slots, so INDEX must be 1 to 10.
-                SCENARIO_NAMES__DOLLAR__[(int)INDEX].UpdateValue(SCENARIONAME.ToString());
+                SCENARIO_NAMES__DOLLAR__[INDEX].UpdateValue(SCENARIONAME.ToString());
             }
             finally { ObjectFinallyHandler(); }
         }
@@ -1819,10 +1819,10 @@ namespace CrestronModule_ALLAVIO
                         context.SourceCodeLine = 749;
                         // Same matching rule as the error callback, but it runs only when CODE is
                         // 0; a plugin status with a non-zero code pulses nothing.
-                        if (Functions.TestForTrue(Functions.BoolToInt(Functions.FindNoCase(PLUGINS[index], (CrestronString)BODY.ToString()) > 0)))
+                        if (Functions.TestForTrue(Functions.BoolToInt(Functions.FindNoCase(PLUGINS[index], BODY.ToString()) > 0)))
                         {
                             context.SourceCodeLine = 751;
-                            Functions.Pulse(50, CALL_PLUGIN_COMPLETE[(int)index]);
+                            Functions.Pulse(50, CALL_PLUGIN_COMPLETE[index]);
                             context.SourceCodeLine = 752;
                             return;
                         }
@@ -2024,19 +2024,19 @@ namespace CrestronModule_ALLAVIO
                     AUTOMATE.Port = PORT.UshortValue;
                 }
                 context.SourceCodeLine = 862;
-                if (Functions.TestForTrue(Functions.BoolToInt(Functions.Length((CrestronString)IP_ADDRESS__DOLLAR__) > 0)))
+                if (Functions.TestForTrue(Functions.BoolToInt(Functions.Length(IP_ADDRESS__DOLLAR__) > 0)))
                 {
                     context.SourceCodeLine = 863;
                     AUTOMATE.IpAddress = IP_ADDRESS__DOLLAR__.ToString();
                 }
                 context.SourceCodeLine = 865;
-                if (Functions.TestForTrue(Functions.BoolToInt(Functions.Length((CrestronString)USERNAME__DOLLAR__) > 0)))
+                if (Functions.TestForTrue(Functions.BoolToInt(Functions.Length(USERNAME__DOLLAR__) > 0)))
                 {
                     context.SourceCodeLine = 866;
                     AUTOMATE.Username = USERNAME__DOLLAR__.ToString();
                 }
                 context.SourceCodeLine = 868;
-                if (Functions.TestForTrue(Functions.BoolToInt(Functions.Length((CrestronString)PASSWORD__DOLLAR__) > 0)))
+                if (Functions.TestForTrue(Functions.BoolToInt(Functions.Length(PASSWORD__DOLLAR__) > 0)))
                 {
                     context.SourceCodeLine = 869;
                     AUTOMATE.Password = PASSWORD__DOLLAR__.ToString();
