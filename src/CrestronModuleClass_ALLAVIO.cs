@@ -585,13 +585,10 @@ namespace CrestronModule_ALLAVIO
             try
             {
                 SplusExecutionContext context = SplusThreadStartCode(eventArgs);
-                ushort layout = 0;
-                context.SourceCodeLine = 249;
+                context.SourceCodeLine = 250;
                 // The pushed input's 1-based slot, 1 to 25, is passed straight on as the layout
                 // number; for example, pushing the fourth input asks for layout 4.
-                layout = Functions.GetLastModifiedArrayIndex(eventArgs);
-                context.SourceCodeLine = 250;
-                AUTOMATE.ChangeLayout(layout);
+                AUTOMATE.ChangeLayout(Functions.GetLastModifiedArrayIndex(eventArgs));
             }
             catch (Exception ex) { ObjectCatchHandler(ex); }
             finally { ObjectFinallyHandler(eventArgs); }
@@ -604,11 +601,8 @@ namespace CrestronModule_ALLAVIO
             try
             {
                 SplusExecutionContext context = SplusThreadStartCode(eventArgs);
-                ushort roomConfig = 0;
-                context.SourceCodeLine = 256;
-                roomConfig = CHANGE_ROOM_CONFIG.UshortValue;
                 context.SourceCodeLine = 257;
-                AUTOMATE.ChangeRoomConfig(roomConfig);
+                AUTOMATE.ChangeRoomConfig(CHANGE_ROOM_CONFIG.UshortValue);
             }
             catch (Exception ex) { ObjectCatchHandler(ex); }
             finally { ObjectFinallyHandler(eventArgs); }
@@ -621,11 +615,8 @@ namespace CrestronModule_ALLAVIO
             try
             {
                 SplusExecutionContext context = SplusThreadStartCode(eventArgs);
-                ushort roomConfig = 0;
-                context.SourceCodeLine = 263;
-                roomConfig = FORCE_CHANGE_ROOM_CONFIG.UshortValue;
                 context.SourceCodeLine = 264;
-                AUTOMATE.ForceChangeRoomConfig(roomConfig);
+                AUTOMATE.ForceChangeRoomConfig(FORCE_CHANGE_ROOM_CONFIG.UshortValue);
             }
             catch (Exception ex) { ObjectCatchHandler(ex); }
             finally { ObjectFinallyHandler(eventArgs); }
@@ -764,14 +755,11 @@ namespace CrestronModule_ALLAVIO
             try
             {
                 SplusExecutionContext context = SplusThreadStartCode(eventArgs);
-                ushort index = 0;
                 context.SourceCodeLine = 314;
                 // All three CALL_PLUGIN inputs share this handler; the pushed slot picks the name
                 // set at the same slot of PLUGIN_NAME, with the last stored arguments.
-                index = Functions.GetLastModifiedArrayIndex(eventArgs);
+                AUTOMATE.PluginName = PLUGIN_NAME[Functions.GetLastModifiedArrayIndex(eventArgs)].ToString();
                 context.SourceCodeLine = 315;
-                AUTOMATE.PluginName = PLUGIN_NAME[index].ToString();
-                context.SourceCodeLine = 316;
                 AUTOMATE.CallPlugin();
             }
             catch (Exception ex) { ObjectCatchHandler(ex); }
@@ -1125,13 +1113,10 @@ namespace CrestronModule_ALLAVIO
             try
             {
                 SplusExecutionContext context = SplusThreadStartCode(eventArgs);
-                ushort camera = 0;
-                context.SourceCodeLine = 440;
+                context.SourceCodeLine = 441;
                 // The preset goes to whichever camera SELECT_CAMERA holds at the moment of the
                 // change, so set the camera before the preset.
-                camera = SELECT_CAMERA.UshortValue;
-                context.SourceCodeLine = 441;
-                AUTOMATE.SetCameraPreset(camera, CALL_SELECTED_CAMERA_PRESET.UshortValue);
+                AUTOMATE.SetCameraPreset(SELECT_CAMERA.UshortValue, CALL_SELECTED_CAMERA_PRESET.UshortValue);
             }
             catch (Exception ex) { ObjectCatchHandler(ex); }
             finally { ObjectFinallyHandler(eventArgs); }
